@@ -1,0 +1,8 @@
+public enum WaterQuality {
+	/// <summary>
+	/// The values rise with quality, so they can be compared numerically.
+	/// </summary>
+	High = 2,
+	Medium = 1,
+	Low = 0
+}

@@ -4,6 +4,14 @@ using System;
 /// <summary>
 /// Serializable so Unity can store these fields in a scene or asset and show them in the Inspector.
 /// </summary>
+[Serializable] public class AdColonyInfo
+{
+}
+
+[Serializable] public class AdmobInfo
+{
+}
+
 [Serializable] public class ChartboostInfo
 {
 	public string AppId;

@@ -1,6 +1,3 @@
-using EvdaFen.Net.NuJsonModel.Announcement;
-using EvdaFen.WebService.SelbeTia;
-
 namespace EvdaFen.SelbeTia.Announcement
 {
     public class AnnouncementButtonData

@@ -1,7 +1,6 @@
 using System.IO;
 using System.Xml.Serialization;
 using UnityEngine;
-using UnityEngine.Events;
 
 namespace UIKit
 {
@@ -72,9 +71,7 @@ namespace UIKit
             if (view != _contentView) {
                 _contentView.RemoveFromParentView ();
                 _contentView = view;
-                // A replacement view is added directly under the popover, not inside the
-                // "ContentView" container made by InitWithContentView.
-                AddChildView (_contentView);
+                _contentContainerView.AddChildView (_contentView);
             }
         }
     }

@@ -2,33 +2,30 @@ using System;
 using EvdaFen.MvvmCross.ViewModels;
 using Xunit;
 
-namespace Tests
+public class ChildViewModelTests
 {
-    public class ChildViewModelTests
+    private class ParentViewModel : BaseViewModel
     {
-        private class ParentViewModel : BaseViewModel
-        {
-        }
+    }
 
-        private class SomeChildViewModel : ChildViewModel<ParentViewModel>
+    private class SomeChildViewModel : ChildViewModel<ParentViewModel>
+    {
+        public SomeChildViewModel(ParentViewModel parent) : base(parent)
         {
-            public SomeChildViewModel(ParentViewModel parent) : base(parent)
-            {
-            }
         }
+    }
 
-        [Fact]
-        public void J24_AChildKeepsItsParent()
-        {
-            var parent = new ParentViewModel();
-            Assert.Same(parent, new SomeChildViewModel(parent).Parent);
-        }
+    [Fact]
+    public void AChildKeepsItsParent()
+    {
+        var parent = new ParentViewModel();
+        Assert.Same(parent, new SomeChildViewModel(parent).Parent);
+    }
 
-        [Fact]
-        public void ANullParentIsRefused()
-        {
-            var e = Assert.Throws<ArgumentNullException>(() => new SomeChildViewModel(null));
-            Assert.Equal("parent", e.ParamName);
-        }
+    [Fact]
+    public void ANullParentIsRefused()
+    {
+        var e = Assert.Throws<ArgumentNullException>(() => new SomeChildViewModel(null));
+        Assert.Equal("parent", e.ParamName);
     }
 }

@@ -1,6 +1,5 @@
 using Cirrious.MvvmCross.Unity.Views;
 using Cirrious.MvvmCross.Unity.Views.Presenters;
-using Cirrious.CrossCore.UI;
 using Cirrious.MvvmCross.Unity.Platform;
 using Cirrious.MvvmCross.ViewModels;
 

@@ -1,5 +1,6 @@
 using Cirrious.MvvmCross.Binding.BindingContext;
 using Cirrious.MvvmCross.Unity.Views;
+using EvdaFen.MvvmCross.Binding.Unity.Views;
 using DG.Tweening;
 using UnityEngine;
 

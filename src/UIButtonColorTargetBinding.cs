@@ -1,7 +1,6 @@
 using System;
 
 using Cirrious.MvvmCross.Binding.Bindings.Target;
-using Cirrious.CrossCore.UI;
 using Cirrious.MvvmCross.Binding;
 using UnityEngine;
 

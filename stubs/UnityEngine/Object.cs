@@ -487,6 +487,14 @@ namespace UnityEngine
             }
         }
 
+        public void SetParent(Transform parent, bool worldPositionStays)
+        {
+            if (worldPositionStays)
+                this.parent = parent;
+            else
+                SetParentLocal(parent);
+        }
+
         internal void SetParentLocal(Transform value)
         {
             if (_parent != null)

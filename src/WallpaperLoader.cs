@@ -42,7 +42,7 @@ public sealed class WallpaperLoader : AssetLoader
 
 	public string BundleName { get; private set; }
 	public string TextureName { get; private set; }
-	public BuildPlatform.Platform Platform { get; private set; }
+	public EvdaFenPlatform.Platform Platform { get; private set; }
 
 	/// <summary>
 	/// Returns the correctly formated bundle file name.
@@ -60,7 +60,7 @@ public sealed class WallpaperLoader : AssetLoader
 	public WallpaperLoader()
 	{
 		// Platform is fixed when the loader is constructed.
-		Platform = BuildPlatform.GetCurrentPlatform(false);
+		Platform = EvdaFenPlatform.GetCurrentPlatform();
 	}
 
 	private AssetBundle _assetBundle;

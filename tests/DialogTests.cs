@@ -69,6 +69,8 @@ public class DialogTests
         private string _name;
         private Color _tint;
 
+        public int Count { get; set; }
+
         public string Name
         {
             get { return _name; }
@@ -102,6 +104,22 @@ public class DialogTests
         owner.BindingContext.DataContext = null;
         input.value = "Dan";
         Assert.Equal("Cleo", model.Name);
+    }
+
+    [Fact]
+    public void ConvertersWorkBetweenTheSourceAndTheTarget()
+    {
+        var owner = new Owner();
+        var input = new GameObject("input").AddComponent<UIInput>();
+        var set = owner.CreateBindingSet<Owner, FormViewModel>();
+        set.Bind(input).To(vm => vm.Count).WithConversion(new IntConverter());
+        set.Apply();
+        var model = new FormViewModel { Count = 5 };
+        owner.BindingContext.DataContext = model;
+
+        Assert.Equal("5", input.value);
+        input.value = "7";
+        Assert.Equal(7, model.Count);
     }
 
     [Fact]

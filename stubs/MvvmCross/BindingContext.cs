@@ -125,7 +125,6 @@ namespace Cirrious.MvvmCross.Binding.BindingContext
         private string _sourcePath;
         private IMvxValueConverter _converter;
         private object _converterParameter;
-        private MvxBindingMode _mode = MvxBindingMode.Default;
 
         public MvxFluentBindingDescription(TTarget target)
         {
@@ -138,38 +137,16 @@ namespace Cirrious.MvvmCross.Binding.BindingContext
             return this;
         }
 
-        public MvxFluentBindingDescription<TTarget, TSource> For(Expression<Func<TTarget, object>> targetProperty)
-        {
-            return For(PropertyName(targetProperty));
-        }
-
-        public MvxFluentBindingDescription<TTarget, TSource> To(string sourcePath)
-        {
-            _sourcePath = sourcePath;
-            return this;
-        }
-
         public MvxFluentBindingDescription<TTarget, TSource> To(Expression<Func<TSource, object>> sourceProperty)
         {
-            return To(PropertyName(sourceProperty));
+            _sourcePath = PropertyName(sourceProperty);
+            return this;
         }
 
         public MvxFluentBindingDescription<TTarget, TSource> WithConversion(IMvxValueConverter converter, object parameter = null)
         {
             _converter = converter;
             _converterParameter = parameter;
-            return this;
-        }
-
-        public MvxFluentBindingDescription<TTarget, TSource> OneWay()
-        {
-            _mode = MvxBindingMode.OneWay;
-            return this;
-        }
-
-        public MvxFluentBindingDescription<TTarget, TSource> TwoWay()
-        {
-            _mode = MvxBindingMode.TwoWay;
             return this;
         }
 
@@ -197,8 +174,7 @@ namespace Cirrious.MvvmCross.Binding.BindingContext
                     targetName, _target.GetType().Name, _sourcePath, source.GetType().Name);
                 return null;
             }
-            MvxBindingMode mode = _mode == MvxBindingMode.Default ? target.DefaultMode : _mode;
-            return new MvxPropertyBinding(source, sourceProperty, target, _converter, _converterParameter, mode == MvxBindingMode.TwoWay);
+            return new MvxPropertyBinding(source, sourceProperty, target, _converter, _converterParameter, target.DefaultMode == MvxBindingMode.TwoWay);
         }
     }
 

@@ -36,11 +36,6 @@ namespace Cirrious.CrossCore
             resolved = found ? (T)instance : default(T);
             return found;
         }
-
-        public static bool CanResolve<T>()
-        {
-            return _singletons.ContainsKey(typeof(T));
-        }
     }
 }
 

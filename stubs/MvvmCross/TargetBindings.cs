@@ -10,11 +10,8 @@ namespace Cirrious.MvvmCross.Binding
 {
     public enum MvxBindingMode
     {
-        Default,
         TwoWay,
-        OneWay,
-        OneTime,
-        OneWayToSource
+        OneWay
     }
 
     public static class MvxBindingTrace

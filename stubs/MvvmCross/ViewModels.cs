@@ -144,7 +144,6 @@ namespace Cirrious.MvvmCross.Platform
             // The app's constructor registers its start, so the IoC must be fresh before it.
             Mvx.Reset();
             MvxApplication app = CreateApp();
-            Mvx.RegisterSingleton<MvxApplication>(app);
             app.Initialize();
             Mvx.RegisterSingleton<IMvxViewPresenter>(CreateViewPresenter());
 

@@ -29,14 +29,11 @@ public class UIWidget : MonoBehaviour
     }
 
     /// <summary>
-    /// Nothing is anchored in the stand-in, so this only counts the calls.
+    /// Nothing is anchored in the stand-in, so there is nothing to update.
     /// </summary>
     public void ResetAndUpdateAnchors()
     {
-        AnchorUpdates++;
     }
-
-    public int AnchorUpdates { get; private set; }
 }
 
 public class UISprite : UIWidget

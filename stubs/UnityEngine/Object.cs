@@ -460,8 +460,6 @@ namespace UnityEngine
 
         internal List<Transform> Children { get { return _children; } }
 
-        public int childCount { get { return _children.Count; } }
-
         public Transform GetChild(int index) { return _children[index]; }
 
         public IEnumerator GetEnumerator() { return _children.ToList().GetEnumerator(); }

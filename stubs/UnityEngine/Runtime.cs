@@ -22,23 +22,12 @@ namespace UnityEngine
         public static string dataPath { get; set; }
         public static string persistentDataPath { get; set; }
 
-        /// <summary>
-        /// The last URL opened and whether Quit was called, for the host to read.
-        /// </summary>
-        public static string OpenedURL { get; private set; }
-        public static bool QuitRequested { get; private set; }
-
-        public static void Quit() { QuitRequested = true; }
-        public static void OpenURL(string url) { OpenedURL = url; }
-
         internal static void Reset()
         {
             isEditor = false;
             isPlaying = true;
             dataPath = Path.Combine(AppContext.BaseDirectory, "Data");
             persistentDataPath = Path.Combine(Path.GetTempPath(), "unity-persistent");
-            OpenedURL = null;
-            QuitRequested = false;
         }
     }
 
@@ -46,8 +35,6 @@ namespace UnityEngine
     {
         public static bool isDebugBuild { get; set; }
 
-        public static void Log(object message) { Console.Error.WriteLine(message); }
-        public static void LogWarning(object message) { Console.Error.WriteLine("Warning: " + message); }
         public static void LogError(object message) { Console.Error.WriteLine("Error: " + message); }
         public static void LogException(Exception exception) { Console.Error.WriteLine("Exception: " + exception); }
     }
@@ -139,7 +126,6 @@ namespace UnityEngine
     {
         public static float time { get; internal set; }
         public static float deltaTime { get; internal set; }
-        public static int frameCount { get; internal set; }
     }
 
     public class RuntimeAnimatorController : Object

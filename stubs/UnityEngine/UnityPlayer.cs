@@ -29,7 +29,6 @@ namespace UnityEngine
             Gizmos.Drawn.Clear();
             Time.time = 0;
             Time.deltaTime = 0;
-            Time.frameCount = 0;
         }
 
         /// <summary>
@@ -39,7 +38,6 @@ namespace UnityEngine
         {
             Time.deltaTime = deltaTime;
             Time.time += deltaTime;
-            Time.frameCount++;
             foreach (var behaviour in Behaviours.ToArray())
                 behaviour.Tick();
         }

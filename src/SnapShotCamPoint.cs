@@ -147,6 +147,7 @@ public class SnapShotCamPoint : MonoBehaviour
             t.ReadPixels(new Rect(0, 0, width, height), 0, 0);
             t.Apply();
             File.WriteAllBytes(savePath, t.EncodeToPNG());
+            Destroy(t);
             Model.gameObject.layer = originalLayer;
             NGUITools.SetChildLayer(Model, originalLayer);
         }

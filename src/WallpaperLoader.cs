@@ -106,7 +106,17 @@ public sealed class WallpaperLoader : AssetLoader
             // texture "Brick" gives <root>/Assets/Brick.png.
             string textureFilePath = string.Format("{0}/{1}/{2}.png", System.IO.Path.GetDirectoryName(Application.dataPath), Folder, TextureName);
             Texture2D texture = CreateTexture(TextureName, textureFilePath);
-            Material = CreateMaterial(texture, Shader);
+            if (texture == null)
+            {
+                // No decoder accepts the file: the plain Mobile/Diffuse material, as after a
+                // failed bundle.
+                Material = new Material(Shader.Find("Mobile/Diffuse"));
+                Debug.LogError("Wallpaper:" + textureFilePath + " cannot be decoded");
+            }
+            else
+            {
+                Material = CreateMaterial(texture, Shader);
+            }
         }
 		
 		else if (FileRequestManager.FileExists(BundleFileName))

@@ -55,7 +55,9 @@ public class UIKitTests
         other.transform.parent = container;
         popover.SetContentView(view, true);
         Assert.Same(view.transform, container.GetChild(0));
-        Assert.Throws<NullReferenceException>(() => UIPopoverView.Create().SetContentView(other));
+        UIPopoverView bare = UIPopoverView.Create();
+        bare.SetContentView(other); // no InitWithContentView: the container is made now
+        Assert.Same(bare.transform.Find("ContentView"), other.transform.parent);
     }
 
     // J12
@@ -119,10 +121,10 @@ public class UIKitTests
     }
 
     [Fact]
-    public void TabTransitionSkipsAMissingControllerButNeedsAContext()
+    public void TabTransitionSkipsAMissingControllerOrContext()
     {
         new UITabBarControllerSelectedTransitioning().AnimateTransition(new Context { To = Controller() });
-        Assert.Throws<NullReferenceException>(() => new UITabBarControllerDeSelectedTransitioning().AnimateTransition());
+        new UITabBarControllerDeSelectedTransitioning().AnimateTransition();
     }
 
     // J14

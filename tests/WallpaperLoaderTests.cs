@@ -121,12 +121,15 @@ public class WallpaperLoaderTests : IDisposable
     }
 
     [Fact]
-    public void OnlyPngIsDecodedAndAnotherFileInTheEditorFolderFails()
+    public void OnlyPngIsDecodedAndAnotherFileInTheEditorFolderGivesThePlainMaterial()
     {
         Assert.Null(TextureDecoder.Create(new MemoryStream(new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 4 })));
         WriteEditorPng();
         File.WriteAllText(Path.Combine(_root, "Walls", "Brick.png"), "not a png");
-        Assert.Throws<NullReferenceException>(() => Run("Brick"));
+        WallpaperLoader loader = Run("Brick");
+        Assert.Equal("Mobile/Diffuse", loader.Material.shader.name);
+        Assert.Null(loader.Material.mainTexture);
+        Assert.Equal(1f, loader.Progress);
     }
 
     [Theory]

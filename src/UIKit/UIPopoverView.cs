@@ -5,8 +5,8 @@ using UnityEngine;
 namespace UIKit
 {
     /// <summary>
-    /// Popover view that holds one content view; InitWithContentView must run before
-    /// SetContentView, which expects a current content view to detach.
+    /// Popover view that holds one content view inside a "ContentView" container; SetContentView
+    /// on a popover made without InitWithContentView makes the container then.
     /// </summary>
     public class UIPopoverView : UIView
     {
@@ -69,6 +69,10 @@ namespace UIKit
         {
             // Passing the view already held does nothing, so it is not removed and re-added.
             if (view != _contentView) {
+                if (_contentContainerView == null) {
+                    InitWithContentView (view);
+                    return;
+                }
                 _contentView.RemoveFromParentView ();
                 _contentView = view;
                 _contentContainerView.AddChildView (_contentView);

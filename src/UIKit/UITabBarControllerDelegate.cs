@@ -45,16 +45,12 @@ namespace UIKit
         {
         }
 
-        /// <summary>
-        /// transitionContext is read before the null check further down, so a null context fails on
-        /// the first line; the later check does not guard it.
-        /// </summary>
         public override void AnimateTransition (IUIViewControllerContextTransitioning transitionContext = null)
         {
-            UIViewController fromController = transitionContext.GetViewControllerForKey (UITransitionContext.From);
-            UIViewController toController = transitionContext.GetViewControllerForKey (UITransitionContext.To);
+            UIViewController fromController = transitionContext?.GetViewControllerForKey (UITransitionContext.From);
+            UIViewController toController = transitionContext?.GetViewControllerForKey (UITransitionContext.To);
 
-            UIView containerView = transitionContext.ContainerView;
+            UIView containerView = transitionContext?.ContainerView;
 
             // Either controller may be null, as on the first selection with no previous tab, and
             // is then skipped.
@@ -87,10 +83,10 @@ namespace UIKit
 
         public override void AnimateTransition (IUIViewControllerContextTransitioning transitionContext = null)
         {
-            UIViewController fromController = transitionContext.GetViewControllerForKey (UITransitionContext.From);
-            UIViewController toController = transitionContext.GetViewControllerForKey (UITransitionContext.To);
+            UIViewController fromController = transitionContext?.GetViewControllerForKey (UITransitionContext.From);
+            UIViewController toController = transitionContext?.GetViewControllerForKey (UITransitionContext.To);
 
-            UIView containerView = transitionContext.ContainerView;
+            UIView containerView = transitionContext?.ContainerView;
 
             // The GameObject and the View.Hidden flag are both set, so the screen is both inactive
             // and marked hidden.

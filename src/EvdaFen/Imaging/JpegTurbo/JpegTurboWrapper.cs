@@ -30,8 +30,7 @@ namespace EvdaFen.Imaging.JpegTurbo
 		public static void Decompress (FillBufferCallback fillBufferCallback, int buffersize,
 			WriteScanlineCallback writeScanlineCallback, OnHeaderReadyCallback headerCallback, IntPtr objectHandle)
 		{
-			// Exceptions raised here are logged rather than rethrown, so a failed decode returns
-			// normally and the caller cannot tell it failed.
+			// Exceptions raised here are logged and rethrown, so the caller knows the decode failed.
 			try 
 			{
 				Decompress_JpegTurbo(fillBufferCallback, buffersize, writeScanlineCallback, headerCallback, objectHandle);
@@ -39,6 +38,7 @@ namespace EvdaFen.Imaging.JpegTurbo
 			catch(Exception ex)
 			{
 				Debug.LogException(ex);
+				throw;
 			}
 		}
 	}

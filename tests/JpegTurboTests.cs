@@ -6,7 +6,7 @@ using System.Text;
 using EvdaFen.Imaging.JpegTurbo;
 using Xunit;
 
-// J10: JPEG decoding through JpegTurboWrapper and the native jpeg-turbo stand-in.
+// JPEG decoding through JpegTurboWrapper and the native jpeg-turbo stand-in.
 public class JpegTurboTests
 {
     class Decode

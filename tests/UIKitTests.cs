@@ -32,7 +32,6 @@ public class UIKitTests
         public void CompleteTransition(bool didComplete) { Completed = didComplete; }
     }
 
-    // J11
     [Fact]
     public void PopoverViewKeepsItsContentInTheContentViewContainer()
     {
@@ -60,7 +59,6 @@ public class UIKitTests
         Assert.Same(bare.transform.Find("ContentView"), other.transform.parent);
     }
 
-    // J12
     [Fact]
     public void PresentationControllerSitsUnderTheUICameraAndRecordsItsControllers()
     {
@@ -93,7 +91,6 @@ public class UIKitTests
         Assert.Throws<NullReferenceException>(() => UIPresentationController.Create());
     }
 
-    // J13
     [Fact]
     public void ProgressViewTabItemViewAndDefaultDelegates()
     {
@@ -127,7 +124,6 @@ public class UIKitTests
         new UITabBarControllerDeSelectedTransitioning().AnimateTransition();
     }
 
-    // J14
     [Fact]
     public void CellFindsItsContentViewOnAwakeAndClearsItsStateForReuse()
     {

@@ -18,15 +18,12 @@ public class ShowBoundingBox : MonoBehaviour
             if (renderers != null && renderers.Length > 0)
             {
                 var bounds = renderers[0].bounds;
-                var tmpBounds = renderers[0].bounds;
-                Gizmos.DrawWireCube(bounds.center, tmpBounds.size);
-                bounds = renderers[0].bounds;
+                Gizmos.DrawWireCube(bounds.center, bounds.size);
                 // Starts at 1 because the first renderer's box was drawn above and seeds the
                 // combined bounds.
                 for (int i = 1; i < renderers.Length; i++)
                 {
-                    tmpBounds = renderers[i].bounds;
-                    Gizmos.DrawWireCube(tmpBounds.center, renderers[i].bounds.size);
+                    Gizmos.DrawWireCube(renderers[i].bounds.center, renderers[i].bounds.size);
                     bounds.Encapsulate(renderers[i].bounds);
                 }
                 //Draw the mesh's boundary box

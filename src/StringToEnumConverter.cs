@@ -16,15 +16,13 @@ public class StringToEnumConverter :  MvxValueConverter
     {
         // the enum type is passed as the converter parameter
         // e.g. SomeClass bindings {"TargetParameter" : "SomeClass | EnumProperty, Converter={StringToEnum}" }
-		string formatedValue = Enum.Format((Type) parameter, value, "g");
-        return formatedValue;
+		return Enum.Format((Type) parameter, value, "g");
     }
 
     public override object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
     {
         // the enum type is passed as the converter parameter
         // e.g. SomeClass bindings {"TargetParameter" : "SomeClass | EnumProperty, Converter={StringToEnum}" }
-		var convertedValue = Enum.Parse((Type) parameter, (string) value);
-        return convertedValue;
+		return Enum.Parse((Type) parameter, (string) value);
     }
 }

@@ -145,8 +145,7 @@ public sealed class WallpaperLoader : AssetLoader
                     fs.Close();
 				}
 				_assetBundle = AssetBundle.LoadFromMemory(bundleFile);
-				Texture2D texture = null;
-				texture = _assetBundle.LoadAsset(TextureName, typeof(Texture2D)) as Texture2D;
+				Texture2D texture = _assetBundle.LoadAsset(TextureName, typeof(Texture2D)) as Texture2D;
 				if (texture == null)
 				{
 					// Falls back to the first texture in the bundle. An empty bundle throws here
@@ -175,12 +174,11 @@ public sealed class WallpaperLoader : AssetLoader
 
     private static Material CreateMaterial(Texture2D texture, Shader shader)
 	{
-		var mat = new Material(shader)
+		return new Material(shader)
 		{
 			name = texture.name,
 			mainTexture = texture,
 		};
-		return mat;
 	}
 
     /// <summary>

@@ -16,9 +16,7 @@ namespace EvdaFen
 		public static Platform GetCurrentPlatform()
 		{
 			// Always reports android; the other enum values are never returned here.
-			Platform platform = Platform.android;
-
-			return platform;
+			return Platform.android;
 		}
 	}
 }

@@ -88,8 +88,7 @@ namespace UIKit
             GameObject NewUIPopoverPresentationControllerGameObject = new GameObject ();
             NewUIPopoverPresentationControllerGameObject.name = typeof(UIPopoverPresentationController).Name;
             NewUIPopoverPresentationControllerGameObject.layer = LayerMask.NameToLayer ("UI");
-            UIPopoverPresentationController NewUIPopoverView = NewUIPopoverPresentationControllerGameObject.AddComponent<UIPopoverPresentationController> ();
-            return NewUIPopoverView;
+            return NewUIPopoverPresentationControllerGameObject.AddComponent<UIPopoverPresentationController> ();
         }
 
         /// <summary>

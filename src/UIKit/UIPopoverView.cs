@@ -36,8 +36,7 @@ namespace UIKit
             GameObject NewUIPopoverViewGameObject = new GameObject ();
             NewUIPopoverViewGameObject.name = typeof(UIPopoverView).Name;
             NewUIPopoverViewGameObject.layer = LayerMask.NameToLayer ("UI");
-            UIPopoverView NewUIPopoverView = NewUIPopoverViewGameObject.AddComponent<UIPopoverView> ();
-            return NewUIPopoverView;
+            return NewUIPopoverViewGameObject.AddComponent<UIPopoverView> ();
         }
 
         /// <summary>

@@ -76,8 +76,7 @@ namespace UIKit
             GameObject NewUIPresentationControllerGameObject = new GameObject ();
             NewUIPresentationControllerGameObject.name = typeof(UIPresentationController).Name;
             NewUIPresentationControllerGameObject.layer = LayerMask.NameToLayer ("UI");
-            UIPresentationController NewUIPopoverView = NewUIPresentationControllerGameObject.AddComponent<UIPresentationController> ();
-            return NewUIPopoverView;
+            return NewUIPresentationControllerGameObject.AddComponent<UIPresentationController> ();
         }
 
         /// <summary>

@@ -14,8 +14,7 @@ namespace UnityExtensions
 
 			for (int i = 0; i < count; i++) 
 			{
-				T g = new T ();
-				this.freeObjects.Add (g);
+				this.freeObjects.Add (new T ());
 			}
 	    }
 		

@@ -23,8 +23,7 @@ namespace EvdaFen.Fob
 		{
 			// Clone goes through the protected copy constructor so the copy keeps the runtime type
 			// and the base parameters copied by BlendNode.
-			GenericBlendNode genericBlendNode = new GenericBlendNode(this);
-			return genericBlendNode;
+			return new GenericBlendNode(this);
 		}
 	}
 }

@@ -39,8 +39,7 @@ namespace EvdaFen.Fob
 
 		public override object Clone()
 		{
-			MaskBlendNode maskBlendNode = new MaskBlendNode(this);
-			return maskBlendNode;
+			return new MaskBlendNode(this);
 		}
 
 		protected override void DeserializeBlendNodeSpecific(BinaryReader reader)

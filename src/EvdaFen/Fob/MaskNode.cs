@@ -23,8 +23,7 @@ namespace EvdaFen.Fob
 		{
 			// Copy constructor is public here, unlike the other node types, so callers may copy
 			// without Clone.
-			MaskNode maskNode = new MaskNode(this);
-			return maskNode;
+			return new MaskNode(this);
 		}
 	}
 }

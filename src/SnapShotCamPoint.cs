@@ -100,9 +100,9 @@ public class SnapShotCamPoint : MonoBehaviour
         if (DrawBounds)
         {
             Gizmos.DrawCube(_bounds.center, _bounds.size);
-            var vec = _bounds.max - _bounds.min;
-            var c = _bounds.min + vec.normalized * diagonal;
-            Gizmos.DrawLine(_bounds.min, c);
+            var minToMax = _bounds.max - _bounds.min;
+            var farCorner = _bounds.min + minToMax.normalized * diagonal;
+            Gizmos.DrawLine(_bounds.min, farCorner);
         }
         if (DrawCameraPoint)
         {

@@ -12,10 +12,10 @@ public class StringFormatValueConverter :  MvxValueConverter
     public override object Convert(object value, Type targetType, object parameter, CultureInfo culture)
     {
 		// group digits of formatted numbers with spaces
-		CultureInfo culture2 = (CultureInfo) CultureInfo.CurrentCulture.Clone();
-		culture2.NumberFormat.NumberGroupSeparator = " ";
+		CultureInfo spaceGroupedCulture = (CultureInfo) CultureInfo.CurrentCulture.Clone();
+		spaceGroupedCulture.NumberFormat.NumberGroupSeparator = " ";
 		// The parameter is the format string. For example, "{0:N0}" with 1234567 gives "1 234
 		// 567".
-		return string.Format( culture2, (string) parameter, value);
+		return string.Format( spaceGroupedCulture, (string) parameter, value);
     }
 }

@@ -19,12 +19,12 @@ namespace Cirrious.MvvmCross.Binding.Unity.Target
 
         protected override void SetValueImpl(object target, object value)
         {
-            var nguiLabel = target as UIInput;
-            if (nguiLabel == null)
+            var nguiInput = target as UIInput;
+            if (nguiInput == null)
                 return;
 
             // The value must be a string or null; any other type throws here.
-            nguiLabel.value = (string) value;
+            nguiInput.value = (string) value;
         }
 
         private void OnValueChanged()

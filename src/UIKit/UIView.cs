@@ -33,8 +33,7 @@ namespace UIKit
             GameObject NewUIViewGameObject = new GameObject ();
             NewUIViewGameObject.name = typeof(UIView).Name;
             NewUIViewGameObject.layer = LayerMask.NameToLayer ("UI");
-            UIView NewUIView = NewUIViewGameObject.AddComponent<UIView> ();
-            return NewUIView;
+            return NewUIViewGameObject.AddComponent<UIView> ();
         }
 
         /// <summary>
